@@ -392,6 +392,7 @@ namespace Norrelin.GuiadePrecios
                         case MessageBoxIcon.Question:
                             return MessageBox.Show(mensaje, titulo, botones, icono);
                     }
+                    timerMensaje.Start();
                     return DialogResult.OK;
                 }
                 else
@@ -708,7 +709,7 @@ namespace Norrelin.GuiadePrecios
 
             try
             {
-                while (diasHabiles < CantidadIntervalos)
+                while (diasHabiles + diasNoHabiles < CantidadIntervalos)
                 {
                     fechaActual = fechaActual.AddDays(Diferencia);
                     diaSemana = System.Convert.ToInt32(fechaActual.DayOfWeek);
@@ -721,7 +722,7 @@ namespace Norrelin.GuiadePrecios
                         diasNoHabiles++;
                     }
                 }
-                return diasHabiles - diasNoHabiles;
+                return diasHabiles;
             }
             catch (Exception)
             {
@@ -860,7 +861,7 @@ namespace Norrelin.GuiadePrecios
             {
                 _formGuiaPrecios.llblBuscarArticulos.Text = "Buscar";
             }
-            else
+            else if ((_formGuiaPrecios.llblBuscarArticulos.Text) == "Hide")
             {
                 _formGuiaPrecios.llblBuscarArticulos.Text = "Ocultar";
             }
@@ -908,7 +909,7 @@ namespace Norrelin.GuiadePrecios
             {
                 _formGuiaPrecios.llblBuscarArticulos.Text = "Search";
             }
-            else
+            else if ((_formGuiaPrecios.llblBuscarArticulos.Text) == "Ocultar")
             {
                 _formGuiaPrecios.llblBuscarArticulos.Text = "Hide";
             }
