@@ -281,7 +281,7 @@ namespace Norrelin.GuiadePrecios
 
     class CorreoElectronico
     {
-        private SmtpClient server = new SmtpClient("smtp.gmail.com", 587);
+        private SmtpClient server = new SmtpClient();
 
         public string Correo = "";
 

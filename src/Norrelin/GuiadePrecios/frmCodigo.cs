@@ -2,6 +2,7 @@ using Norrelin.GuiadePrecios.Properties;
 using Microsoft.Win32;
 using System;
 using System.ComponentModel;
+using System.Net;
 using System.Drawing;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
@@ -39,9 +40,9 @@ namespace Norrelin.GuiadePrecios
 
         private void btnCorreo_Click(object sender, EventArgs e)
         {
-            // Only a completely empty field is rejected; a name of just spaces passes. The checks
-            // run in field order and stop at the first failure.
-            if (txtNombre.Text == "")
+            // A name of only spaces counts as empty. The checks run in field order and stop at
+            // the first failure.
+            if (txtNombre.Text.Trim() == "")
             {
                 MessageBox.Show("Debe indicar el nombre", this.Text, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 return;
@@ -66,11 +67,11 @@ namespace Norrelin.GuiadePrecios
                 objMail.CC.Add("support@vendor.example");
                 objMail.To.Add("admin@dealer.example");//Dirección a la que se le envía el correo                       
                 objMail.IsBodyHtml = true;
-                // IsBodyHtml is true, so the name, e-mail and notes typed by the user reach the
-                // body without encoding, and any markup in them is rendered.
-                objMail.Body = "El usuario de la Guía de Precios: " + txtNombre.Text + ", E-mail " + txtEmail.Text +
+                // IsBodyHtml is true, so the name, e-mail and notes typed by the user are HTML-encoded
+                // and reach the body as typed.
+                objMail.Body = "El usuario de la Guía de Precios: " + WebUtility.HtmlEncode(txtNombre.Text) + ", E-mail " + WebUtility.HtmlEncode(txtEmail.Text) +
                              " solicita permisos para poder consultar los precios, el código del equipo es '" + this.txtCodigo.Text + "'.  " +
-                             "Notas del usuario : " + this.txtNotas.Text;
+                             "Notas del usuario : " + WebUtility.HtmlEncode(this.txtNotas.Text);
 
                 CorreoElectronico objCorreoE = new CorreoElectronico("info@dealer.example", "<MAIL_PASSWORD>");
                 objCorreoE.MandarCorreo(objMail);
