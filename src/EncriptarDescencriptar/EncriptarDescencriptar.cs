@@ -4,7 +4,7 @@ using System.Security.Cryptography;
 
 namespace EncriptarDescencriptar
 {
-    class EncriptarDescencriptar
+    public class EncriptarDescencriptar
     {
         private String key;
         public EncriptarDescencriptar()
