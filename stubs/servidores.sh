@@ -47,7 +47,7 @@ smtp_start() {
 }
 
 mariadb_stop() {
-    mariadb-admin --no-defaults -uroot --socket="$sock" shutdown 2>/dev/null
+    mariadb-admin --no-defaults -uroot --socket="$sock" shutdown 2>/dev/null || true
 }
 
 smtp_stop() {
