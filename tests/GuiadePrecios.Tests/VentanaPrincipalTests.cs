@@ -119,33 +119,20 @@ namespace Norrelin.GuiadePrecios.Tests
         {
             using (GuiadePrecios ventana = Abrir())
             {
-                ToolStripItem ingles = ventana.toolStripDropDownIdioma.DropDownItems[0];
-                ToolStripItem espanol = ventana.toolStripDropDownIdioma.DropDownItems[1];
-                for (int vez = 0; vez < 2; vez++)
+                Action<int, string[]> elegirDosVeces = (opcion, textos) =>
                 {
-                    ingles.PerformClick();
-                    Assert.AreEqual(":::. Prices Guide Norrelin .:::", ventana.Text);
-                    Assert.AreEqual("Prices List", ventana.lblTitulo.Text);
-                    Assert.AreEqual("Exit", ventana.btnSalir.Text);
-                    Assert.AreEqual("Search", ventana.llblBuscarArticulos.Text);
-                    Assert.AreEqual("Language", ventana.toolStripDropDownIdioma.Text);
-                    Assert.AreEqual("Price", ventana.dgvArticulos.Columns[4].HeaderText);
-                    Assert.IsFalse(ventana.dgvArticulos.Columns[1].Visible);
-                    Assert.IsTrue(ventana.dgvArticulos.Columns[2].Visible);
-                }
+                    for (int vez = 0; vez < 2; vez++)
+                    {
+                        ventana.toolStripDropDownIdioma.DropDownItems[opcion].PerformClick();
+                        CollectionAssert.AreEqual(textos, new[] { ventana.Text, ventana.lblTitulo.Text, ventana.btnSalir.Text,
+                            ventana.llblBuscarArticulos.Text, ventana.toolStripDropDownIdioma.Text, ventana.dgvArticulos.Columns[4].HeaderText });
+                        Assert.AreEqual(opcion == 1, ventana.dgvArticulos.Columns[1].Visible);
+                        Assert.AreEqual(opcion == 0, ventana.dgvArticulos.Columns[2].Visible);
+                    }
+                };
+                elegirDosVeces(0, new[] { ":::. Prices Guide Norrelin .:::", "Prices List", "Exit", "Search", "Language", "Price" });
                 Ayuda.Clic(ventana.llblBuscarArticulos);
-                for (int vez = 0; vez < 2; vez++)
-                {
-                    espanol.PerformClick();
-                    Assert.AreEqual(":::. Guía de Precios Norrelin .:::", ventana.Text);
-                    Assert.AreEqual("Lista de Precios", ventana.lblTitulo.Text);
-                    Assert.AreEqual("Salir", ventana.btnSalir.Text);
-                    Assert.AreEqual("Ocultar", ventana.llblBuscarArticulos.Text);
-                    Assert.AreEqual("Idioma", ventana.toolStripDropDownIdioma.Text);
-                    Assert.AreEqual("Precio", ventana.dgvArticulos.Columns[4].HeaderText);
-                    Assert.IsTrue(ventana.dgvArticulos.Columns[1].Visible);
-                    Assert.IsFalse(ventana.dgvArticulos.Columns[2].Visible);
-                }
+                elegirDosVeces(1, new[] { ":::. Guía de Precios Norrelin .:::", "Lista de Precios", "Salir", "Ocultar", "Idioma", "Precio" });
             }
         }
 
