@@ -86,6 +86,9 @@ namespace Norrelin.GuiadePrecios.Tests
             Assert.AreEqual("1,234.60", forma.FormatearNumeroTexto(1234.56m, 1));
             Assert.AreEqual("", forma.FormatearNumeroTexto("", 1));
             Assert.AreEqual("1,235", forma.FormatearNumeroTexto(1234.6m));
+            Assert.AreEqual("0", forma.FormatearNumero(DBNull.Value, 2));
+            Assert.AreEqual("", forma.FormatearNumeroTexto(DBNull.Value, 1));
+            Assert.AreEqual("", forma.FormatearNumeroTexto(DBNull.Value));
             Assert.AreEqual(10m, forma.Redondear_0_5(12));
             Assert.AreEqual(15m, forma.Redondear_0_5(16.8m));
             Assert.AreEqual(20m, forma.Redondear_0_5(18));

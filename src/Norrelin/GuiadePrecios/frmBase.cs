@@ -513,7 +513,7 @@ namespace Norrelin.GuiadePrecios
 
         public string FormatearNumero(object numero, int decimales)
         {
-            if (numero == "")
+            if (numero.ToString() == "")
             {
                 return "0";
             }
@@ -527,7 +527,7 @@ namespace Norrelin.GuiadePrecios
 
         public string FormatearNumeroTexto(object numero, int decimales)
         {
-            if (numero == "")
+            if (numero.ToString() == "")
             {
                 return "";
             }
@@ -541,7 +541,7 @@ namespace Norrelin.GuiadePrecios
 
         public string FormatearNumeroTexto(object numero)
         {
-            if (numero == "")
+            if (numero.ToString() == "")
             {
                 return "";
             }
