@@ -170,8 +170,8 @@ namespace Norrelin.GuiadePrecios
 
         public static string BuscarIdiomaGrid(string valor, string idioma)
         {
-            string textoBuscado = valor.ToLower();
-            int posCodigoIdioma = textoBuscado.IndexOf(idioma.ToLower());
+            string textoBuscado = "|" + valor.ToLower();
+            int posCodigoIdioma = textoBuscado.IndexOf("|" + idioma.ToLower() + ":");
             if (posCodigoIdioma != -1)
             {
                 textoBuscado = valor.Substring(posCodigoIdioma + 1 + idioma.Length);
