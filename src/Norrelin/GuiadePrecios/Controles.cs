@@ -188,6 +188,7 @@ namespace Norrelin.GuiadePrecios
             _sucesos = new EventLog(sistema);
             _sucesos.Source = sistema;
             _sucesos.WriteEntry(msn, tipo);
+            _sucesos.Dispose();
         }
 
         /// <summary>
@@ -198,6 +199,7 @@ namespace Norrelin.GuiadePrecios
             _sucesos = new EventLog(sistema);
             _sucesos.Source = sistema;
             _sucesos.Clear();
+            _sucesos.Dispose();
         }
 
         /// <summary>
