@@ -244,18 +244,18 @@ namespace Norrelin.GuiadePrecios
         /// <returns>Retona el Mensaje según el Idioma.</returns>
         public static string BuscarIdioma(string valor)
         {
-            string wky = valor.ToLower();
+            string textoBuscado = valor.ToLower();
 
-            int ky = wky.IndexOf(Idioma.ToLower());
+            int posIdioma = textoBuscado.IndexOf(Idioma.ToLower());
 
-            if (ky != -1)
+            if (posIdioma != -1)
             {
-                wky = valor.Substring(ky + 1 + Idioma.Length);
-                int kyf = wky.IndexOf("|");
-                if (kyf != -1)
-                    return wky.Substring(0, kyf);
+                textoBuscado = valor.Substring(posIdioma + 1 + Idioma.Length);
+                int posSeparador = textoBuscado.IndexOf("|");
+                if (posSeparador != -1)
+                    return textoBuscado.Substring(0, posSeparador);
                 else
-                    return wky;
+                    return textoBuscado;
             }
             return valor;
         }
