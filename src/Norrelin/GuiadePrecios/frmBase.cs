@@ -228,7 +228,7 @@ namespace Norrelin.GuiadePrecios
             Thread.CurrentThread.CurrentUICulture.NumberFormat.PercentGroupSeparator = ".";
             Thread.CurrentThread.CurrentUICulture.NumberFormat.PercentDecimalDigits = 2;
             ClaseEstatica.Idioma = idioma;
-            this.Text = ClaseEstatica.ObtenerIdioma(CargarSistema(this.ToString()) + "." + this.Name.ToString() + "." + this.Name.ToString());
+            this.Text = ClaseEstatica.ObtenerIdioma(CargarSistema(this.ToString()) + "." + this.Name + "." + this.Name);
         }
 
         public virtual void CambiarIdioma(Control ctl2)
@@ -248,16 +248,16 @@ namespace Norrelin.GuiadePrecios
                     case "System.Windows.Forms.ContextMenuStrip":
                     case "Zenmerix.ArsenBase.UI.ClaseButton":
                     case "System.Windows.Forms.TabPage":
-                        ctl.Text = ClaseEstatica.ObtenerIdioma(_nombreSistema + "." + this.Name.ToString() + "." + ctl.Name, ctl.Text);
+                        ctl.Text = ClaseEstatica.ObtenerIdioma(_nombreSistema + "." + this.Name + "." + ctl.Name, ctl.Text);
                         break;
                     case "DevComponents.DotNetBar.Controls.GroupPanel":
                     case "DevComponents.DotNetBar.ButtonItem":
-                        ctl.Text = ClaseEstatica.ObtenerIdioma(_nombreSistema + "." + this.Name.ToString() + "." + ctl.Name, ctl.Text);
+                        ctl.Text = ClaseEstatica.ObtenerIdioma(_nombreSistema + "." + this.Name + "." + ctl.Name, ctl.Text);
                         break;
                     case "System.Windows.Forms.DataGridView":
                         foreach (DataGridViewColumn col in ((DataGridView)ctl).Columns)
                         {
-                            col.HeaderText = ClaseEstatica.ObtenerIdioma(_nombreSistema + "." + this.Name.ToString() + "." + ctl.Name + "." + col.Name, col.HeaderText);
+                            col.HeaderText = ClaseEstatica.ObtenerIdioma(_nombreSistema + "." + this.Name + "." + ctl.Name + "." + col.Name, col.HeaderText);
                         }
                         break;
                 }
@@ -835,7 +835,7 @@ namespace Norrelin.GuiadePrecios
                 case "8":
                 case "9":
                     valor = valor.Substring(0, valor.Length - 1) + "0";
-                    valor = (decimal.Parse(valor.ToString()) + 10).ToString();
+                    valor = (decimal.Parse(valor) + 10).ToString();
                     break;
             }
             return decimal.Parse(valor);
