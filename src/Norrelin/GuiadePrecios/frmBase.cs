@@ -231,9 +231,9 @@ namespace Norrelin.GuiadePrecios
             this.Text = ClaseEstatica.ObtenerIdioma(CargarSistema(this.ToString()) + "." + this.Name + "." + this.Name);
         }
 
-        public virtual void CambiarIdioma(Control ctl2)
+        public virtual void CambiarIdioma(Control control)
         {
-            foreach (Control ctl in ctl2.Controls)
+            foreach (Control ctl in control.Controls)
             {
                 string _nombreSistema = CargarSistema(ctl.TopLevelControl.ToString());
                 string tipoControl = ctl.GetType().ToString();
@@ -298,14 +298,14 @@ namespace Norrelin.GuiadePrecios
                     return "";
                 }
                 string _nombreSistema = sistema.Substring(posicionComa + 1);
-                int posicionComa2 = _nombreSistema.IndexOf(".");
-                if (posicionComa2 == -1)
+                int posicionPunto = _nombreSistema.IndexOf(".");
+                if (posicionPunto == -1)
                 {
                     return (sistema.Substring(0, posicionComa));
                 }
                 else
                 {
-                    _nombreSistema = _nombreSistema.Substring(0, posicionComa2);
+                    _nombreSistema = _nombreSistema.Substring(0, posicionPunto);
                     return _nombreSistema;
                 }
             }
