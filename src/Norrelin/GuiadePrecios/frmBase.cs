@@ -762,7 +762,7 @@ namespace Norrelin.GuiadePrecios
                 }
                 return fechainicio.AddDays(Diferencia * (diasHabiles + diasNoHabiles));
             }
-            catch (Exception ex)
+            catch (Exception)
             {
                 throw;
             }
@@ -809,7 +809,7 @@ namespace Norrelin.GuiadePrecios
                     }
                 }
             }
-            catch (Exception ex)
+            catch (Exception)
             {
                 throw;
             }
